@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PotionScript : MonoBehaviour
+{
+    protected void Die()
+    {
+        Destroy(gameObject);
+    }
+}

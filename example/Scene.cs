@@ -29,7 +29,7 @@ public static class Scene
             if (sceneObject)
             { sceneObject.SendMessage("FixedUpdate"); }
             if (!sceneObject && GameObject.sceneObjects.Remove(sceneObject))
-            { Debug.Log($"{Time.fixedTime:0.00} s: {sceneObject.GetComponent<PotionScript>()} gone"); }
+            { Debug.Log($"{Time.fixedTime:0.00} s: {sceneObject.GetComponent<PotionScript>()} gone, velocity {sceneObject.GetComponent<Rigidbody2D>().velocity}"); }
         }
         Time.fixedTime += Time.fixedDeltaTime;
     }

@@ -10,11 +10,13 @@ public class PotionTests
     {
         GameObject ghost = Place<GhostPotionScript>(), cluster = Place<ClusterPotionScript>(), wall = Place<MonoBehaviour>(), player = Place<MonoBehaviour>("Player");
         cluster.transform.position = new(1, 2, 0);
-        Hit(ghost, wall);
+        Hit(ghost, cluster);
+        Hit(cluster, ghost);
+        Assert.True(ghost && cluster);
         Hit(cluster, wall);
-        var children = GameObject.sceneObjects.Where(child => child.transform.position == cluster.transform.position && child).ToArray();
+        var children = GameObject.sceneObjects.FindAll(child => child.transform.position == cluster.transform.position && child);
         Hit(children[0], wall);
-        Assert.True(ghost && !cluster && children[0] && Physics2D.GetIgnoreCollision(wall.GetComponent<Collider2D>(), ghost.GetComponent<Collider2D>()));
+        Assert.True(!cluster && children[0]);
         Assert.Equal(5, children.Select(child => child.GetComponent<Rigidbody2D>().velocity).Distinct().Count(velocity => velocity.Length() > 1));
         Hit(ghost, player);
         Hit(children[0], player);

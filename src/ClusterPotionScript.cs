@@ -28,9 +28,6 @@ public class ClusterPotionScript : PotionScript
     }
     private void SpawnChildrenPotions()
     { 
-        // Reseeds the shared global generator from fixed time, so bursts in the same whole second
-        // get the same directions.
-        Random.seed = (int)Time.fixedTime;
         for (int i = 0; i < clusterCount; i++)
         {
             Debug.Log(i);

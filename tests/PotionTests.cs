@@ -13,6 +13,7 @@ public class PotionTests
         Hit(ghost, cluster);
         Hit(cluster, ghost);
         Assert.True(ghost && cluster);
+        Random.seed = 0;
         Hit(cluster, wall);
         var children = GameObject.sceneObjects.FindAll(child => child.transform.position == cluster.transform.position && child);
         Hit(children[0], wall);

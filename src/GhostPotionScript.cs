@@ -7,9 +7,8 @@ public class GhostPotionScript : PotionScript
 
     void Start()
     {
-        Color ImageColor = gameObject.GetComponent<SpriteRenderer>().color;
-        Color ImageColorTemp = new Color(ImageColor.r, gameObject.GetComponent<SpriteRenderer>().color.g, gameObject.GetComponent<SpriteRenderer>().color.b, 0.5f);
-        gameObject.GetComponent<SpriteRenderer>().color = ImageColorTemp;
+        Color imageColor = gameObject.GetComponent<SpriteRenderer>().color;
+        gameObject.GetComponent<SpriteRenderer>().color = new Color(imageColor.r, imageColor.g, imageColor.b, 0.5f);
     }
     void FixedUpdate()
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ClusterChildrenPotionScript : PotionScript
 {
-    private float currentlifetime = 0;
+    private float currentLifetime = 0;
     private float totalLifetime = 2.5f;
 
     // Start is called before the first frame update
@@ -28,9 +28,9 @@ public class ClusterChildrenPotionScript : PotionScript
     /// </summary>
     private void RollTimer()
     {
-        if(currentlifetime < totalLifetime)
+        if(currentLifetime < totalLifetime)
         {
-            currentlifetime += Time.fixedDeltaTime;
+            currentLifetime += Time.fixedDeltaTime;
         }
         else
         {
